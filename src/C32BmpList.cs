@@ -26,6 +26,8 @@ namespace Auto32To24Bmp
 
         private void C32BmpList_Load(object sender, EventArgs e)
         {
+            // The layout runs once here, after autoscaling has moved the controls.
+            C32BmpList_Resize(this, EventArgs.Empty);
             DGV_ファイル.Rows.Clear();
 
             foreach (var St in FileList)

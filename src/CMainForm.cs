@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DllShare;
@@ -71,7 +72,7 @@ namespace Auto32To24Bmp
                             // Keeps only the folder's own name, because each node holds one path
                             // segment and GetFullPath joins them.
                             string St = Node.Substring(SubFolder.Length);
-                            St = St.TrimStart(new char[] { '\\' });
+                            St = St.TrimStart(new char[] { '\\', Path.DirectorySeparatorChar });
                             childNode.Nodes.Add(new CTreeNodeEx(St));
                         }
                         childNode.SubFoldersAdded = true;
@@ -151,8 +152,8 @@ namespace Auto32To24Bmp
 
                     try
                     {
-                        // The "*.BMP" pattern matches without regard to case on Windows.
-                        IEnumerable<string> FileNames = Directory.EnumerateFiles(TargetFolder, "*.BMP", SearchOption.TopDirectoryOnly);
+                        // The extension is matched without regard to case, as on Windows.
+                        IEnumerable<string> FileNames = Directory.EnumerateFiles(TargetFolder, "*", SearchOption.TopDirectoryOnly).Where(F => Path.GetExtension(F).ToUpper() == ".BMP");
 
                         ProgressData.CheckFolderNo++;
 
@@ -270,7 +271,10 @@ namespace Auto32To24Bmp
         private void CMainForm_Resize(object sender, EventArgs e)
         {
             // Resizing works from the change since the last size: the tree grows both ways, while
-            // the label and buttons grow or move only horizontally.
+            // the label and buttons grow or move only horizontally. Autoscaling resizes the form
+            // before Load has taken the first size, and that resize leaves the layout alone.
+            if (OldClientSize.IsEmpty)
+                return;
             Size Chenge = this.ClientSize - OldClientSize;
             TV_フォルダ.Size += Chenge;
             label1.Size = new Size(label1.Size.Width + Chenge.Width, label1.Size.Height);

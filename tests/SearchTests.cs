@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DllShare;
+using Xunit;
+using static Auto32To24Bmp.Tests.TestFiles;
+
+namespace Auto32To24Bmp.Tests
+{
+    public class SearchTests
+    {
+        /// <summary>
+        /// B_検索_Click's own steps up to the walk, for the folder that the test chose.
+        /// </summary>
+        static CMainForm PrepareSearch(string folder)
+        {
+            CMainForm Form = new CMainForm();
+            Form.Show();
+            TreeView Tree = (TreeView)Get(Form, "TV_フォルダ");
+            CTreeNodeEx Root = new CTreeNodeEx("マイコンピュータ");
+            CTreeNodeEx Drive = new CTreeNodeEx(folder);
+            Root.Nodes.Add(Drive);
+            Tree.Nodes.Add(Root);
+            Tree.SelectedNode = Drive;
+            Set(Form, "DirList", Call(Form, "GetDirList"));
+            Set(Form, "ProgressData", Activator.CreateInstance(typeof(CMainForm).Assembly.GetType("Auto32To24Bmp.CFileRenameProgressData"), true));
+            Set(Form, "FileProgressDlg", new CBmpFileProgressDlg(0, 100));
+            return Form;
+        }
+
+        [Fact]
+        public void 検索_finds_the_32bit_BMP_files_at_any_depth_whatever_the_letter_case()
+        {
+            string Folder = NewFolder();
+            string Sub = Directory.CreateDirectory(Path.Combine(Folder, "sub")).FullName;
+            string Recycle = Directory.CreateDirectory(Path.Combine(Folder, "$RECYCLE.BIN")).FullName;
+            string[] Found = {
+                WriteBmp(Path.Combine(Folder, "UPPER.BMP"), 2, 2, 32),
+                WriteBmp(Path.Combine(Sub, "lower.bmp"), 2, 2, 32),
+                WriteBmp(Path.Combine(Sub, "Mixed.Bmp"), 2, 2, 32) };
+            WriteBmp(Path.Combine(Folder, "bits24.bmp"), 2, 2, 24);
+            WriteBmp(Path.Combine(Sub, "bits32.txt"), 2, 2, 32);
+            WriteBmp(Path.Combine(Recycle, "deleted.bmp"), 2, 2, 32);
+            byte[] NotBm = File.ReadAllBytes(Found[0]);
+            NotBm[0] = (byte)'X';
+            File.WriteAllBytes(Path.Combine(Sub, "notbm.bmp"), NotBm);
+            File.WriteAllBytes(Path.Combine(Sub, "short.bmp"), File.ReadAllBytes(Found[0]).Take(30).ToArray());
+
+            using (CMainForm Form = PrepareSearch(Folder))
+            {
+                Call(Form, "DoWork");
+
+                Assert.Equal(Found.OrderBy(F => F), ((List<string>)Get(Form, "FileList")).OrderBy(F => F));
+                object ProgressData = Get(Form, "ProgressData");
+                Assert.Equal(2, Get(ProgressData, "CheckFolderNo"));
+                Assert.Equal(6, Get(ProgressData, "BmpFileNo"));
+                Assert.Equal(3, Get(ProgressData, "Bmp32FileNo"));
+            }
+        }
+
+        [Fact]
+        public void 中止_ends_the_search()
+        {
+            string Folder = NewFolder();
+            WriteBmp(Path.Combine(Folder, "a.bmp"), 2, 2, 32);
+
+            using (CMainForm Form = PrepareSearch(Folder))
+            {
+                CBmpFileProgressDlg Dialog = (CBmpFileProgressDlg)Get(Form, "FileProgressDlg");
+                Call(Dialog, "B_中止_Click", Dialog, EventArgs.Empty);
+                Call(Form, "DoWork");
+
+                Assert.Empty((List<string>)Get(Form, "FileList"));
+                Assert.Equal(0, Get(Get(Form, "ProgressData"), "CheckFolderNo"));
+            }
+        }
+
+        [Fact]
+        public void Expanding_a_node_fills_its_subfolders_one_level_ahead_with_their_own_names()
+        {
+            string Folder = NewFolder();
+            Directory.CreateDirectory(Path.Combine(Folder, "a", "b", "c"));
+
+            using (CMainForm Form = new CMainForm())
+            {
+                Form.Show();
+                CTreeNodeEx Root = new CTreeNodeEx("マイコンピュータ");
+                CTreeNodeEx Drive = new CTreeNodeEx(Folder);
+                Root.Nodes.Add(Drive);
+                ((TreeView)Get(Form, "TV_フォルダ")).Nodes.Add(Root);
+
+                Root.Expand();
+                TreeNode A = Drive.Nodes.Cast<TreeNode>().Single();
+                Assert.Empty(A.Nodes);
+                Drive.Expand();
+                A.Expand();
+
+                Assert.Equal("a", A.Text);
+                Assert.Equal("b", A.Nodes[0].Text);
+                Assert.Equal("c", A.Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void Both_windows_open_with_their_buttons_inside()
+        {
+            using (CMainForm Main = new CMainForm())
+            using (C32BmpList List = new C32BmpList(new List<string>()))
+            {
+                Main.Show();
+                List.Show();
+
+                foreach (var (Form, Name) in new[] { ((Form)Main, "B_検索"), (Main, "B_WEB"), (List, "B_Cancel"), (List, "B_全選択"), (List, "B_変換") })
+                    Assert.True(Form.ClientRectangle.Contains(((Control)Get(Form, Name)).Location), Name);
+            }
+        }
+    }
+}
