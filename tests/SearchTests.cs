@@ -12,18 +12,26 @@ namespace Auto32To24Bmp.Tests
     public class SearchTests
     {
         /// <summary>
+        /// Shows the form, with the test's folder standing as a drive under the tree's root.
+        /// </summary>
+        static CTreeNodeEx ShowWithDrive(CMainForm Form, string folder)
+        {
+            Form.Show();
+            CTreeNodeEx Root = new CTreeNodeEx("マイコンピュータ");
+            CTreeNodeEx Drive = new CTreeNodeEx(folder);
+            Root.Nodes.Add(Drive);
+            ((TreeView)Get(Form, "TV_フォルダ")).Nodes.Add(Root);
+            return Drive;
+        }
+
+        /// <summary>
         /// B_検索_Click's own steps up to the walk, for the folder that the test chose.
         /// </summary>
         static CMainForm PrepareSearch(string folder)
         {
             CMainForm Form = new CMainForm();
-            Form.Show();
-            TreeView Tree = (TreeView)Get(Form, "TV_フォルダ");
-            CTreeNodeEx Root = new CTreeNodeEx("マイコンピュータ");
-            CTreeNodeEx Drive = new CTreeNodeEx(folder);
-            Root.Nodes.Add(Drive);
-            Tree.Nodes.Add(Root);
-            Tree.SelectedNode = Drive;
+            CTreeNodeEx Drive = ShowWithDrive(Form, folder);
+            Drive.TreeView.SelectedNode = Drive;
             Set(Form, "DirList", Call(Form, "GetDirList"));
             Set(Form, "ProgressData", Activator.CreateInstance(typeof(CMainForm).Assembly.GetType("Auto32To24Bmp.CFileRenameProgressData"), true));
             Set(Form, "FileProgressDlg", new CBmpFileProgressDlg(0, 100));
@@ -85,13 +93,9 @@ namespace Auto32To24Bmp.Tests
 
             using (CMainForm Form = new CMainForm())
             {
-                Form.Show();
-                CTreeNodeEx Root = new CTreeNodeEx("マイコンピュータ");
-                CTreeNodeEx Drive = new CTreeNodeEx(Folder);
-                Root.Nodes.Add(Drive);
-                ((TreeView)Get(Form, "TV_フォルダ")).Nodes.Add(Root);
+                CTreeNodeEx Drive = ShowWithDrive(Form, Folder);
 
-                Root.Expand();
+                Drive.Parent.Expand();
                 TreeNode A = Drive.Nodes.Cast<TreeNode>().Single();
                 Assert.Empty(A.Nodes);
                 Drive.Expand();
