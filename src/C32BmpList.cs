@@ -55,6 +55,7 @@ namespace Auto32To24Bmp
         {
             FileProgressDlg = new CFileProgressDlg("検索中",0,100);
             FileProgressDlg.Show(this);
+            B_変換.Enabled = false;
 
             foreach (DataGridViewRow Row in DGV_ファイル.SelectedRows)
             {
@@ -76,8 +77,8 @@ namespace Auto32To24Bmp
         }
 
         /// <summary>
-        /// The background loop only reports each selected path. A stop request ends the loop at the
-        /// next file.
+        /// The background loop only reports each selected path. ShowProgress converts the files on
+        /// the UI thread and leaves the rest unchanged once a stop is requested.
         /// </summary>
         void DoWork(IProgress<(int,string)> progress)
         {
@@ -94,9 +95,8 @@ namespace Auto32To24Bmp
                     if (FileProgressDlg.StopReq)
                         break;
                     Number++;
-                    // Number modulo 100 keeps the bar value inside its 0 to 100 range, so 101
-                    // selected files show 1 on the last one.
-                    progress.Report((Number % 100, St));
+                    // The bar shows the share of the selected files reached, from 0 to 100.
+                    progress.Report((Number * 100 / SelectFileList.Count, St));
                 }
             }
             catch { }
@@ -104,13 +104,22 @@ namespace Auto32To24Bmp
 
         void ShowProgress((int,string) e)
         {
+            // The reports are all queued before the first file is converted, so the stop request is
+            // checked here.
+            if (FileProgressDlg.StopReq)
+                return;
+
             FileProgressDlg.SetValue(e.Item1, e.Item2);
 
             // The extension check ignores case, so ".bmp" and ".BMP" both count. Other files are
-            // reported but left unchanged.
+            // reported but left unchanged, as are files that cannot be read or converted.
             if (Path.GetExtension(e.Item2).ToUpper() == ".BMP")
             {
-                Change32to24(e.Item2);
+                try
+                {
+                    Change32to24(e.Item2);
+                }
+                catch { }
             }
         }
 
@@ -122,11 +131,15 @@ namespace Auto32To24Bmp
         {
             CDIBData DIBData = new CDIBData();
 
-            DIBData.SetDIBData(CImage.GetImageStream(FileName));
+            using (Stream ImageStream = CImage.GetImageStream(FileName))
+            {
+                DIBData.SetDIBData(ImageStream);
+            }
 
-            Image Img = Image.FromStream(DIBData.GetBitMapDataAll());
-
-            Img.Save(FileName, ImageFormat.Bmp);
+            using (Image Img = Image.FromStream(DIBData.GetBitMapDataAll()))
+            {
+                Img.Save(FileName, ImageFormat.Bmp);
+            }
             ChangeFileCount++;
             DIBData = null;
         }

@@ -100,13 +100,16 @@ namespace Auto32To24Bmp
                 ProgressData = new CFileRenameProgressData();
                 FileProgressDlg = new CBmpFileProgressDlg(0, 100);
                 FileProgressDlg.Show(this);
+                // A second click while the walk runs would start another walk over the same lists.
+                B_検索.Enabled = false;
 
                 Progress = new Progress<(int, CFileRenameProgressData)>(ShowProgress);
                 // The timer keeps the bar moving every 250 ms even while folders with no BMP files
                 // are being walked.
                 CFunction.TimerReStart(T_Timer, 250);
                 await Task.Run(() => DoWork());
-                
+                T_Timer.Stop();
+                B_検索.Enabled = true;
 
                 FileProgressDlg.DeleteReq();
                 DialogResult = DialogResult.OK;
@@ -115,6 +118,7 @@ namespace Auto32To24Bmp
                 if (FileListDlg.ShowDialog() == DialogResult.OK)
                 {
                 }
+                FileListDlg.Dispose();
             }
 
         }
@@ -164,11 +168,17 @@ namespace Auto32To24Bmp
 
                             ProgressData.BmpFileNo++;
 
-                            if (Check32(BmpFileName))
+                            // A file that cannot be read is skipped, and the rest of the folder is
+                            // still searched.
+                            try
                             {
-                                ProgressData.Bmp32FileNo++;
-                                FileList.Add(BmpFileName);
+                                if (Check32(BmpFileName))
+                                {
+                                    ProgressData.Bmp32FileNo++;
+                                    FileList.Add(BmpFileName);
+                                }
                             }
+                            catch { }
 
                             ProgressData.FileName = BmpFileName;
                             ViewChange();
@@ -188,14 +198,17 @@ namespace Auto32To24Bmp
         {
             if (Progress != null)
             {
-                // Reports come from both the worker and the timer. The counter wraps from 101 to
-                // 0, so it stays inside the bar's 0 to 100 range.
-                number++;
+                // Reports come from both the worker and the timer, so the counter is changed under
+                // a lock. It wraps from 101 to 0, so it stays inside the bar's 0 to 100 range.
+                lock (Progress)
+                {
+                    number++;
 
-                if (number > 100)
-                    number = 0;
+                    if (number > 100)
+                        number = 0;
 
-                Progress.Report((number, ProgressData));
+                    Progress.Report((number, ProgressData));
+                }
             }
         }
 
@@ -272,8 +285,9 @@ namespace Auto32To24Bmp
         {
             // Resizing works from the change since the last size: the tree grows both ways, while
             // the label and buttons grow or move only horizontally. Autoscaling resizes the form
-            // before Load has taken the first size, and that resize leaves the layout alone.
-            if (OldClientSize.IsEmpty)
+            // before Load has taken the first size, and that resize leaves the layout alone, as
+            // does minimizing, which shrinks the client area to nothing.
+            if (OldClientSize.IsEmpty || WindowState == FormWindowState.Minimized)
                 return;
             Size Chenge = this.ClientSize - OldClientSize;
             TV_フォルダ.Size += Chenge;

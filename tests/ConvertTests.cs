@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DllShare;
 using Xunit;
@@ -61,6 +62,36 @@ namespace Auto32To24Bmp.Tests
                 }
             }
             Assert.Equal(NotBmpBytes, File.ReadAllBytes(NotBmp));
+        }
+
+        [Fact]
+        public void 変換_goes_past_a_file_it_cannot_read_and_stops_at_中止()
+        {
+            string Folder = NewFolder();
+            string Good = WriteBmp(Path.Combine(Folder, "a.bmp"), 3, 2, 32);
+            string Truncated = Path.Combine(Folder, "b.bmp");
+            File.WriteAllBytes(Truncated, File.ReadAllBytes(Good).Take(60).ToArray());
+            string Later = WriteBmp(Path.Combine(Folder, "c.bmp"), 3, 2, 32);
+
+            using (C32BmpList Form = new C32BmpList(new List<string>()))
+            {
+                CFileProgressDlg Dialog = new CFileProgressDlg("検索中", 0, 100);
+                Set(Form, "FileProgressDlg", Dialog);
+                ((List<string>)Get(Form, "SelectFileList")).AddRange(new[] { Truncated, Good, Later });
+                // As through Progress, every report is queued before the UI thread handles the first.
+                List<(int, string)> Reports = new List<(int, string)>();
+                Call(Form, "DoWork", new SyncProgress { Handler = Reports.Add });
+                Call(Form, "ShowProgress", Reports[0]);
+                Call(Form, "ShowProgress", Reports[1]);
+                Dialog.StopReq = true;
+                Call(Form, "ShowProgress", Reports[2]);
+
+                Assert.Equal(1, Get(Form, "ChangeFileCount"));
+            }
+
+            Assert.Equal(60, new FileInfo(Truncated).Length);
+            Assert.Equal(24, BitConverter.ToUInt16(File.ReadAllBytes(Good), 28));
+            Assert.Equal(32, BitConverter.ToUInt16(File.ReadAllBytes(Later), 28));
         }
     }
 }

@@ -55,16 +55,54 @@ namespace Auto32To24Bmp.Tests
             NotBm[0] = (byte)'X';
             File.WriteAllBytes(Path.Combine(Sub, "notbm.bmp"), NotBm);
             File.WriteAllBytes(Path.Combine(Sub, "short.bmp"), File.ReadAllBytes(Found[0]).Take(30).ToArray());
+            // The first BMP file listed in sub is held locked, so the walk meets it before the others.
+            string Locked = Directory.EnumerateFiles(Sub).First(F => F.ToUpper().EndsWith(".BMP"));
 
+            using (new FileStream(Locked, FileMode.Open, FileAccess.Read, FileShare.None))
             using (CMainForm Form = PrepareSearch(Folder))
             {
                 Call(Form, "DoWork");
 
-                Assert.Equal(Found.OrderBy(F => F), ((List<string>)Get(Form, "FileList")).OrderBy(F => F));
+                Assert.Equal(Found.Except(new[] { Locked }).OrderBy(F => F), ((List<string>)Get(Form, "FileList")).OrderBy(F => F));
                 object ProgressData = Get(Form, "ProgressData");
                 Assert.Equal(2, Get(ProgressData, "CheckFolderNo"));
                 Assert.Equal(6, Get(ProgressData, "BmpFileNo"));
-                Assert.Equal(3, Get(ProgressData, "Bmp32FileNo"));
+                Assert.Equal(Found.Except(new[] { Locked }).Count(), Get(ProgressData, "Bmp32FileNo"));
+            }
+        }
+
+        [Fact]
+        public void 検索_clicked_again_while_searching_starts_no_second_search()
+        {
+            string Folder = NewFolder();
+            string Bmp = WriteBmp(Path.Combine(Folder, "a.bmp"), 2, 2, 32);
+
+            using (CMainForm Form = new CMainForm())
+            using (Timer CloseLists = new Timer { Interval = 50 })
+            {
+                CTreeNodeEx Drive = ShowWithDrive(Form, Folder);
+                Drive.TreeView.SelectedNode = Drive;
+                List<C32BmpList> Lists = new List<C32BmpList>();
+                CloseLists.Tick += (sender, e) =>
+                {
+                    foreach (C32BmpList List in Application.OpenForms.OfType<C32BmpList>().ToList())
+                    {
+                        Lists.Add(List);
+                        List.Close();
+                    }
+                };
+                CloseLists.Start();
+
+                Button Search = (Button)Get(Form, "B_検索");
+                Search.PerformClick();
+                Search.PerformClick();
+                int Dialogs = Application.OpenForms.OfType<CBmpFileProgressDlg>().Count();
+                for (DateTime End = DateTime.Now.AddSeconds(10); DateTime.Now < End && (Lists.Count == 0 || Application.OpenForms.Count > 1); )
+                    Application.DoEvents();
+
+                Assert.Equal(1, Dialogs);
+                Assert.Single(Lists.Distinct());
+                Assert.Equal(new[] { Bmp }, (List<string>)Get(Form, "FileList"));
             }
         }
 
