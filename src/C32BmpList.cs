@@ -65,8 +65,8 @@ namespace Auto32To24Bmp
             }
 
 
-            // Progress captures the UI context here, so ShowProgress and the conversion it calls
-            // run on the UI thread, not in Task.Run.
+            // Progress captures the UI context here, so ShowProgress runs on the UI thread, while
+            // DoWork converts the files in Task.Run and the UI stays free for 中止.
             var p = new Progress<(int, string)>(ShowProgress);
             await Task.Run(() => DoWork(p));
 
@@ -77,8 +77,8 @@ namespace Auto32To24Bmp
         }
 
         /// <summary>
-        /// The background loop only reports each selected path. ShowProgress converts the files on
-        /// the UI thread and leaves the rest unchanged once a stop is requested.
+        /// The background loop reports and converts each selected path. A stop request ends the
+        /// loop at the next file.
         /// </summary>
         void DoWork(IProgress<(int,string)> progress)
         {
@@ -97,6 +97,17 @@ namespace Auto32To24Bmp
                     Number++;
                     // The bar shows the share of the selected files reached, from 0 to 100.
                     progress.Report((Number * 100 / SelectFileList.Count, St));
+
+                    // The extension check ignores case, so ".bmp" and ".BMP" both count. Other files
+                    // are reported but left unchanged, as are files that cannot be read or converted.
+                    if (Path.GetExtension(St).ToUpper() == ".BMP")
+                    {
+                        try
+                        {
+                            Change32to24(St);
+                        }
+                        catch { }
+                    }
                 }
             }
             catch { }
@@ -104,23 +115,7 @@ namespace Auto32To24Bmp
 
         void ShowProgress((int,string) e)
         {
-            // The reports are all queued before the first file is converted, so the stop request is
-            // checked here.
-            if (FileProgressDlg.StopReq)
-                return;
-
             FileProgressDlg.SetValue(e.Item1, e.Item2);
-
-            // The extension check ignores case, so ".bmp" and ".BMP" both count. Other files are
-            // reported but left unchanged, as are files that cannot be read or converted.
-            if (Path.GetExtension(e.Item2).ToUpper() == ".BMP")
-            {
-                try
-                {
-                    Change32to24(e.Item2);
-                }
-                catch { }
-            }
         }
 
         /// <summary>

@@ -32,16 +32,20 @@ namespace Auto32To24Bmp.Tests
             string TopDown = WriteBmp(Path.Combine(Folder, "b.BMP"), 5, -3, 32);
             string NotBmp = WriteBmp(Path.Combine(Folder, "c.dat"), 2, 2, 32);
             byte[] NotBmpBytes = File.ReadAllBytes(NotBmp);
+            // A file cut short after the search can't be converted; the files after it still are.
+            string Truncated = Path.Combine(Folder, "d.bmp");
+            File.WriteAllBytes(Truncated, File.ReadAllBytes(BottomUp).Take(60).ToArray());
+            string[] Files = { Truncated, BottomUp, TopDown, NotBmp };
 
-            using (C32BmpList Form = new C32BmpList(new List<string> { BottomUp, TopDown, NotBmp }))
+            using (C32BmpList Form = new C32BmpList(Files.ToList()))
             {
                 Form.Show();
                 Call(Form, "B_全選択_Click", Form, EventArgs.Empty);
-                Assert.Equal(3, ((DataGridView)Get(Form, "DGV_ファイル")).SelectedRows.Count);
+                Assert.Equal(4, ((DataGridView)Get(Form, "DGV_ファイル")).SelectedRows.Count);
 
                 // B_変換_Click's own steps, with a progress that reports on this thread.
                 Set(Form, "FileProgressDlg", new CFileProgressDlg("検索中", 0, 100));
-                ((List<string>)Get(Form, "SelectFileList")).AddRange(new[] { BottomUp, TopDown, NotBmp });
+                ((List<string>)Get(Form, "SelectFileList")).AddRange(Files);
                 SyncProgress Progress = new SyncProgress { Handler = e => Call(Form, "ShowProgress", e) };
                 Call(Form, "DoWork", Progress);
 
@@ -62,36 +66,43 @@ namespace Auto32To24Bmp.Tests
                 }
             }
             Assert.Equal(NotBmpBytes, File.ReadAllBytes(NotBmp));
+            Assert.Equal(60, new FileInfo(Truncated).Length);
         }
 
         [Fact]
-        public void 変換_goes_past_a_file_it_cannot_read_and_stops_at_中止()
+        public void 中止_stops_変換_before_the_remaining_files()
         {
             string Folder = NewFolder();
-            string Good = WriteBmp(Path.Combine(Folder, "a.bmp"), 3, 2, 32);
-            string Truncated = Path.Combine(Folder, "b.bmp");
-            File.WriteAllBytes(Truncated, File.ReadAllBytes(Good).Take(60).ToArray());
-            string Later = WriteBmp(Path.Combine(Folder, "c.bmp"), 3, 2, 32);
+            string[] Files = Enumerable.Range(0, 40).Select(i => WriteBmp(Path.Combine(Folder, i + ".bmp"), 200, 200, 32)).ToArray();
+            Func<int> Converted = () => Files.Count(F => BitConverter.ToUInt16(File.ReadAllBytes(F), 28) == 24);
+            int Boxes = 0;
 
-            using (C32BmpList Form = new C32BmpList(new List<string>()))
+            using (C32BmpList Form = new C32BmpList(Files.ToList()))
+            using (Timer User = new Timer { Interval = 10 })
             {
-                CFileProgressDlg Dialog = new CFileProgressDlg("検索中", 0, 100);
-                Set(Form, "FileProgressDlg", Dialog);
-                ((List<string>)Get(Form, "SelectFileList")).AddRange(new[] { Truncated, Good, Later });
-                // As through Progress, every report is queued before the UI thread handles the first.
-                List<(int, string)> Reports = new List<(int, string)>();
-                Call(Form, "DoWork", new SyncProgress { Handler = Reports.Add });
-                Call(Form, "ShowProgress", Reports[0]);
-                Call(Form, "ShowProgress", Reports[1]);
-                Dialog.StopReq = true;
-                Call(Form, "ShowProgress", Reports[2]);
+                // The user presses 中止 once a file has been rewritten, then closes the message box.
+                User.Tick += (sender, e) =>
+                {
+                    CFileProgressDlg Dialog = (CFileProgressDlg)Get(Form, "FileProgressDlg");
+                    if (Dialog != null && !Dialog.StopReq && Converted() > 0)
+                        Dialog.StopReq = true;
+                    foreach (Form Box in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        Boxes++;
+                        Box.Close();
+                    }
+                };
+                Form.Show();
+                User.Start();
+                Call(Form, "B_全選択_Click", Form, EventArgs.Empty);
+                ((Button)Get(Form, "B_変換")).PerformClick();
+                for (DateTime End = DateTime.Now.AddSeconds(30); DateTime.Now < End && Boxes == 0; )
+                    Application.DoEvents();
 
-                Assert.Equal(1, Get(Form, "ChangeFileCount"));
+                Assert.Equal(1, Boxes);
+                Assert.InRange(Converted(), 1, Files.Length - 1);
+                Assert.Equal(Converted(), Get(Form, "ChangeFileCount"));
             }
-
-            Assert.Equal(60, new FileInfo(Truncated).Length);
-            Assert.Equal(24, BitConverter.ToUInt16(File.ReadAllBytes(Good), 28));
-            Assert.Equal(32, BitConverter.ToUInt16(File.ReadAllBytes(Later), 28));
         }
     }
 }

@@ -75,7 +75,8 @@ namespace Auto32To24Bmp.Tests
         public void 検索_clicked_again_while_searching_starts_no_second_search()
         {
             string Folder = NewFolder();
-            string Bmp = WriteBmp(Path.Combine(Folder, "a.bmp"), 2, 2, 32);
+            // Enough folders that the walk is still running at the second click.
+            string[] Bmps = Enumerable.Range(0, 100).Select(i => WriteBmp(Path.Combine(Directory.CreateDirectory(Path.Combine(Folder, i.ToString())).FullName, "a.bmp"), 2, 2, 32)).ToArray();
 
             using (CMainForm Form = new CMainForm())
             using (Timer CloseLists = new Timer { Interval = 50 })
@@ -102,7 +103,7 @@ namespace Auto32To24Bmp.Tests
 
                 Assert.Equal(1, Dialogs);
                 Assert.Single(Lists.Distinct());
-                Assert.Equal(new[] { Bmp }, (List<string>)Get(Form, "FileList"));
+                Assert.Equal(Bmps.OrderBy(F => F), ((List<string>)Get(Form, "FileList")).OrderBy(F => F));
             }
         }
 
