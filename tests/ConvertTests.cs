@@ -84,7 +84,7 @@ namespace Auto32To24Bmp.Tests
                 User.Tick += (sender, e) =>
                 {
                     CFileProgressDlg Dialog = (CFileProgressDlg)Get(Form, "FileProgressDlg");
-                    if (Dialog != null && !Dialog.StopReq && Converted() > 0)
+                    if (Dialog != null && !Dialog.StopReq && (int)Get(Form, "ChangeFileCount") > 0)
                         Dialog.StopReq = true;
                     foreach (Form Box in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
                     {
