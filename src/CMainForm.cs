@@ -265,11 +265,11 @@ namespace Auto32To24Bmp
                     CBuffer Buff = new CBuffer(30);
 
                     ImageFile.Read(Buff.GetBuffer(), 0, 30);
-                    UInt16 D1 = Buff.GetDataUShort();
+                    UInt16 Signature = Buff.GetDataUShort();
                     Buff.SetReadPointer(28);
-                    UInt16 BID = Buff.GetDataUShort();
+                    UInt16 BitCount = Buff.GetDataUShort();
 
-                    if (D1 == 0x4D42 && BID == 32)
+                    if (Signature == 0x4D42 && BitCount == 32)
                         return true;
                 }
                 return false;
