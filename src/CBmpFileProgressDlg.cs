@@ -11,10 +11,10 @@ namespace Auto32To24Bmp
         /// </summary>
         internal bool StopReq;
 
-        public CBmpFileProgressDlg(int UMix, int UMax)
+        public CBmpFileProgressDlg(int UMin, int UMax)
         {
             InitializeComponent();
-            PB_Bar.Minimum = UMix;
+            PB_Bar.Minimum = UMin;
             PB_Bar.Maximum = UMax;
         }
 
