@@ -67,11 +67,11 @@ namespace Auto32To24Bmp
                     {
                         string SubFolder = childNode.GetFullPath();
                         IEnumerable<string> SubFolders = System.IO.Directory.EnumerateDirectories(SubFolder);
-                        foreach (var Node in SubFolders)
+                        foreach (var FolderPath in SubFolders)
                         {
                             // Keeps only the folder's own name, because each node holds one path
                             // segment and GetFullPath joins them.
-                            string St = Node.Substring(SubFolder.Length);
+                            string St = FolderPath.Substring(SubFolder.Length);
                             St = St.TrimStart(new char[] { '\\', Path.DirectorySeparatorChar });
                             childNode.Nodes.Add(new CTreeNodeEx(St));
                         }
