@@ -289,11 +289,11 @@ namespace Auto32To24Bmp
             // does minimizing, which shrinks the client area to nothing.
             if (OldClientSize.IsEmpty || WindowState == FormWindowState.Minimized)
                 return;
-            Size Chenge = this.ClientSize - OldClientSize;
-            TV_フォルダ.Size += Chenge;
-            label1.Size = new Size(label1.Size.Width + Chenge.Width, label1.Size.Height);
-            B_WEB.Location = new Point(B_WEB.Location.X + Chenge.Width, B_WEB.Location.Y);
-            B_検索.Location = new Point(B_検索.Location.X + Chenge.Width, B_検索.Location.Y);
+            Size Change = this.ClientSize - OldClientSize;
+            TV_フォルダ.Size += Change;
+            label1.Size = new Size(label1.Size.Width + Change.Width, label1.Size.Height);
+            B_WEB.Location = new Point(B_WEB.Location.X + Change.Width, B_WEB.Location.Y);
+            B_検索.Location = new Point(B_検索.Location.X + Change.Width, B_検索.Location.Y);
             OldClientSize = this.ClientSize;
         }
     }
