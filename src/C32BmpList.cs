@@ -82,7 +82,6 @@ namespace Auto32To24Bmp
         /// </summary>
         void DoWork(IProgress<(int,string)> progress)
         {
-            Cursor OldCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
 
             int Number = 0;
@@ -136,7 +135,6 @@ namespace Auto32To24Bmp
                 Img.Save(FileName, ImageFormat.Bmp);
             }
             ChangeFileCount++;
-            DIBData = null;
         }
 
         private void DGV_ファイル_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

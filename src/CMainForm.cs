@@ -125,7 +125,6 @@ namespace Auto32To24Bmp
 
         void DoWork()
         {
-            Cursor OldCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
 
             FileList.Clear();
